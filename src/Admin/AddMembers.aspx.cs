@@ -256,4 +256,8 @@ public partial class Admin_AddMember : System.Web.UI.Page, IAddMemberDetailsView
     {
         CancelButtonClicked();
     }
+    protected void btnedit_Click(object sender, EventArgs e)
+    {
+        EditButtonClicked();
+    }
 }

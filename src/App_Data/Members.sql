@@ -1,0 +1,1 @@
+CREATE TABLE TeamMembers (TeamID INTEGER PRIMARY KEY, MemberName TEXT, Designation TEXT, Description TEXT, Photograph TEXT, Activate BOOLEAN);
