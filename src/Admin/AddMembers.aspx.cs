@@ -43,13 +43,13 @@ public partial class Admin_AddMember : System.Web.UI.Page, IAddMemberDetailsView
     {
         if (FileUpload1.HasFile)
         {
-            string t1 = System.IO.Path.GetExtension(FileUpload1.FileName).ToLower();
-            if (t1 == ".jpg" || t1 == ".gif" || t1 == ".bmp" || t1 == ".jpeg" || t1 == ".png")
+            string extension = System.IO.Path.GetExtension(FileUpload1.FileName).ToLower();
+            if (extension == ".jpg" || extension == ".gif" || extension == ".bmp" || extension == ".jpeg" || extension == ".png")
             {
                 // A fresh GUID name keeps two uploads from overwriting each other; only the
                 // checked extension is kept from the client's name, e.g. "Photo.JPG" becomes "<32
                 // hex digits>.jpg".
-                filename1 = Guid.NewGuid().ToString("N") + t1;
+                filename1 = Guid.NewGuid().ToString("N") + extension;
                 // The Session copies outlive this request; filename1 is an instance field, so it
                 // is empty again on the next postback.
                 Session["filename"] = filename1;
