@@ -77,20 +77,15 @@ public partial class Admin_AddMember : System.Web.UI.Page, IAddMemberDetailsView
     }
     public bool AddButtonClicked()
     {
-        bool bret = false;
-
-        bret = true;
-        return bret;
+        return true;
     }
 
     public bool EditButtonClicked()
     {
-        bool bret = false;
        //Setting all control to enable for edit
         EnableDisableControl(true);
         
-        bret = true;
-        return bret;
+        return true;
     }
 
     public bool DeleteButtonClicked()
@@ -100,8 +95,6 @@ public partial class Admin_AddMember : System.Web.UI.Page, IAddMemberDetailsView
 
     public bool SaveButtonClicked()
     {
-        bool bret = false;
-      
             // The controls are read by the presenter during Save, so they must still hold the
             // entered values at this point.
             ADDP.Save();
@@ -109,8 +102,7 @@ public partial class Admin_AddMember : System.Web.UI.Page, IAddMemberDetailsView
             // Response.Redirect ends the request by default, so the lines after it do not run.
             Response.Redirect("AdminMembers.aspx");
         
-        bret = true;
-        return bret;
+        return true;
 
       }
 
